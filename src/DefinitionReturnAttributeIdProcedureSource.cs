@@ -253,15 +253,10 @@ namespace Artech.TemplateEngine
 		private static PropertyTable CreatePropertiesTable()
 		{
 			PropertyTable properties = new PropertyTable();
-			PropertySpec prop;
-			prop=new PropertySpec("Object", typeof(KBObject), "", "");
-			properties.Properties.Add(prop);
-			prop=new PropertySpec("Part", typeof(KBObjectPart), "", "");
-			properties.Properties.Add(prop);
-			prop=new PropertySpec("Instance", typeof(PatternInstance), "", "");
-			properties.Properties.Add(prop);
-			prop=new PropertySpec("Element", typeof(PatternInstanceElement), "", "");
-			properties.Properties.Add(prop);
+			properties.Properties.Add(new PropertySpec("Object", typeof(KBObject), "", ""));
+			properties.Properties.Add(new PropertySpec("Part", typeof(KBObjectPart), "", ""));
+			properties.Properties.Add(new PropertySpec("Instance", typeof(PatternInstance), "", ""));
+			properties.Properties.Add(new PropertySpec("Element", typeof(PatternInstanceElement), "", ""));
 			return properties;
 		}
 
